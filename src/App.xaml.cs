@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TimerApp
+{
+    public partial class App : Application
+    {
+    }
+}
