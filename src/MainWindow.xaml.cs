@@ -44,14 +44,12 @@ namespace TimerApp
 
         private void Timer_Tick(object sender, EventArgs e)
         {
-            // Reaching zero shows 00:00 first; the stop and notice come one tick later, so a
-            // 5-minute session ends about 301 seconds after start.
             if (_remainingTime > 0)
             {
                 _remainingTime--;
                 CountdownText.Text = TimeSpan.FromSeconds(_remainingTime).ToString(@"mm\:ss");
             }
-            else
+            if (_remainingTime == 0)
             {
                 _timer.Stop();
                 MessageBox.Show("タイマーが終了しました！", "通知", MessageBoxButton.OK, MessageBoxImage.Information);
